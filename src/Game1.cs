@@ -46,23 +46,6 @@ namespace Field_Archer
 		int xValue = 500;
 
 
-		enum gameState
-		{
-			mainMenu,
-			instructionScreen,
-			practiceTarget,
-			selectBow,
-			playerSelection,
-			setup,
-			fieldShootSelecion,
-			fieldShoot,
-			fourSeasonsShoot,
-			headToHeadShoot,
-			credits,
-			highScores,
-			controllerRequired,
-			intro,
-			weatherReport}	
 		/// <summary>
 		/// The game starts in the setup state rather than the main menu, so the first Update runs
 		/// the setup step before any menu is shown.
@@ -212,7 +195,7 @@ namespace Field_Archer
 		/// This one-element colour buffer receives a single pixel read from the collision image, so
 		/// a hit can be judged from that pixel's colour.
 		/// </summary>
-		Microsoft.Xna.Framework.Graphics.Color[] collisionColor = new Microsoft.Xna.Framework.Graphics.Color[1];
+		Microsoft.Xna.Framework.Color[] collisionColor = new Microsoft.Xna.Framework.Color[1];
 
 		byte red;
 		float green;

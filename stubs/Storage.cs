@@ -1,0 +1,34 @@
+// Stand-in for XNA 3.1's storage device, which MonoGame does not have: the one device is a real
+// folder under the user's local application data, and each container a folder inside it.
+using System;
+using System.IO;
+
+namespace Microsoft.Xna.Framework.Storage
+{
+    public class StorageDevice
+    {
+        public bool IsConnected { get { return true; } }
+
+        public StorageContainer OpenContainer(string titleName)
+        {
+            return new StorageContainer(System.IO.Path.Combine(
+                Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create),
+                "FieldArcher", titleName));
+        }
+    }
+
+    public class StorageContainer : IDisposable
+    {
+        public StorageContainer(string path)
+        {
+            Path = path;
+            Directory.CreateDirectory(path);
+        }
+
+        public string Path { get; private set; }
+
+        public void Dispose()
+        {
+        }
+    }
+}
