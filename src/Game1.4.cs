@@ -669,6 +669,7 @@ namespace Field_Archer
                         sameScoreNotice = false;
                         sameScore = false;
                         drawBow = true;
+                        bowResting = false;
                     }
 
                     //begins drawback of the bow
@@ -776,6 +777,7 @@ namespace Field_Archer
                         //This collection of calculations determine if there was a hit and at what zone does the arrow hit. Randomness can change this so will not be 100% accurate from the projected arrow position
                         {
                             windCounter = 0;
+                            weatherCounter = 0;
                             arrowFired = false;
                             arrowFrame.X = 0;
 

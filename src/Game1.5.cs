@@ -652,7 +652,7 @@ namespace Field_Archer
                 if (players[currentPlayer].playerName == h2HCompetitorList[i].competitorName)
                 {
                     //This part checks the player's result for a sudden death
-                    if ((i != 1) && (i != 3) && (i != 5) && (i != 7) && (i != 9) && (i != 11) && (i != 13))
+                    if ((i == 1) || (i == 3) || (i == 5) || (i == 7) || (i == 9) || (i == 11) || (i == 13))
                     {
                         //sets player result - checks for a same score reults to initate a suddent death scenario
                         if (h2HCompetitorList[i].competitorTargetScore == h2HCompetitorList[i - 1].competitorTargetScore)
@@ -763,6 +763,22 @@ namespace Field_Archer
             weatherDecided = false;
             arrows.Clear();
             currentPlayer = 0;
+
+            // A shot left half done by pause is put down, as at the end of an arrow's flight.
+            arrowFired = false;
+            arrowFrame.X = 0;
+            arrowAnimationCounter = 0;
+            windCounter = 0;
+            weatherCounter = 0;
+            drawBow = false;
+            bowDrawn = false;
+            atFullDraw = false;
+            releaseArrow = false;
+            releaseModifierActivated = false;
+            StrengthCounterActive = false;
+            showReleaseModifier = false;
+            currentStrength = 12;
+            strengthCounter = 0;
 
             currentGameState = gameState.setup;
         }

@@ -35,17 +35,14 @@ namespace Field_Archer
         {
             playerAdded = false;
 
-            // tempNumber and the temp lists are reset once per call, not per player.
-            tempNumber = 0;
-
-            tempScore.Clear();
-            tempNameList.Clear();
-
             // Run through all the players and check each of the players against all the high scores to see if one has been beaten
             for (int p = 0; p < players.Count; p++)
             {
                 // Reset per player so every player gets their own check for an insert.
                 playerAdded = false;
+                tempNumber = 0;
+                tempScore.Clear();
+                tempNameList.Clear();
                 //loop through all 21 high scores
                 for (int o = 0; o < 21; o++)
                 {
@@ -67,7 +64,7 @@ namespace Field_Archer
                         }
 
                         //check if this player has beaten the current high score
-                        if (players[p].playerRoundScore > gameData.score[o] && !playerAdded)
+                        if (players[p].playerRoundScore > scoreHS[o] && !playerAdded)
                         {
                             tempScore.Add(scoreHS[o]);
                             tempNameList.Add(playerHSName[o]);

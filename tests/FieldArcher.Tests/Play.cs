@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Reflection;
 using Field_Archer;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using GamePad = Field_Archer.GamePad;
@@ -30,6 +32,10 @@ namespace FieldArcher.Tests
             if (!keepSave && File.Exists(SaveFile))
                 File.Delete(SaveFile);
             Guide.IsTrialMode = trial;
+            // MonoGame shuts its sound system down when a game is disposed; let the next one
+            // start it again.
+            FieldInfo sound = typeof(SoundEffect).GetField("_systemState", BindingFlags.Static | BindingFlags.NonPublic);
+            sound.SetValue(null, Enum.Parse(sound.FieldType, "NotInitialized"));
             Game1 game = new Game1();
             game.IsFixedTimeStep = false;
             Frames(game, 2);
@@ -37,20 +43,70 @@ namespace FieldArcher.Tests
             return game;
         }
 
+        static int frame;
+
         public static void Frames(Game1 game, int count, Buttons buttons = 0)
         {
             GamePad.PadOne = GamePad.Pad(buttons);
             for (int i = 0; i < count; i++)
+            {
+                // Drawing is slow under Xvfb: one frame in eight is drawn.
+                if (++frame % 8 != 0)
+                    game.SuppressDraw();
                 game.RunOneFrame();
+            }
             GamePad.PadOne = GamePad.Pad(0);
         }
 
-        /// <summary>Lets the menu key delay run out, then presses and lets go.</summary>
+        /// <summary>
+        /// Holds the buttons until the game has read them (menus read the pad only when their key
+        /// delay has run out, at most every ninth frame), then lets go.
+        /// </summary>
         public static void Press(Game1 game, Buttons buttons)
         {
-            Frames(game, 10);
-            Frames(game, 1, buttons);
+            for (int i = 0; i < 9; i++)
+            {
+                int delay = Get<int>(game, "keyPressDelayCounter");
+                Frames(game, 1, buttons);
+                if (Get<int>(game, "keyPressDelayCounter") <= delay)
+                    break;
+            }
             Frames(game, 1);
+        }
+
+        /// <summary>
+        /// Draws the bow with the left trigger, steers the aim with the right stick to aimAt
+        /// (or holds still where aimAt is null) and lets go; returns once the arrow has landed
+        /// and the bow is back at rest. holdToEnd keeps the trigger down until the strength
+        /// meter runs out.
+        /// </summary>
+        public static void Shoot(Game1 game, Vector2? aimAt, bool holdToEnd = false)
+        {
+            int arrow = Get<int>(game, "currentArrow");
+            for (int i = 0; i < 400 && !Get<bool>(game, "atFullDraw"); i++)
+                Frames(game, 1, Buttons.LeftTrigger);
+            Assert.True(Get<bool>(game, "atFullDraw"), "the bow reached full draw");
+            for (int i = 0; i < 2000 && !Get<bool>(game, "arrowFired"); i++)
+            {
+                Buttons buttons = Buttons.LeftTrigger;
+                Vector2 aim = Get<Vector2>(game, "trueAimPosition");
+                if (aimAt != null && Vector2.Distance(aim, aimAt.Value) > 1.5f)
+                {
+                    if (aim.X < aimAt.Value.X - 1) buttons |= Buttons.RightThumbstickRight;
+                    if (aim.X > aimAt.Value.X + 1) buttons |= Buttons.RightThumbstickLeft;
+                    if (aim.Y < aimAt.Value.Y - 1) buttons |= Buttons.RightThumbstickDown;
+                    if (aim.Y > aimAt.Value.Y + 1) buttons |= Buttons.RightThumbstickUp;
+                }
+                else if (!holdToEnd)
+                    buttons = 0;
+                Frames(game, 1, buttons);
+            }
+            Assert.True(Get<bool>(game, "arrowFired"), "the arrow was released");
+            for (int i = 0; i < 400 && Get<bool>(game, "arrowFired"); i++)
+                Frames(game, 1);
+            Assert.NotEqual(arrow, Get<int>(game, "currentArrow"));
+            for (int i = 0; i < 400 && !Get<bool>(game, "bowResting"); i++)
+                Frames(game, 1);
         }
 
         public static T Get<T>(Game1 game, string field)
