@@ -708,7 +708,7 @@ namespace Field_Archer
                             }
 
                             //sets Computer Score
-                            if (h2HCompetitorList[i].competitorTargetScore != h2HCompetitorList[i + 1].competitorTargetScore)
+                            else
                             {
                                 sameScore = false;
                                 sameScoreNotice = false;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Field_Archer;
@@ -109,6 +110,36 @@ namespace FieldArcher.Tests
                 Frames(game, 1);
         }
 
+        /// <summary>
+        /// Where a player aims to land in the centre of the current target (or offset from it, in
+        /// scene pixels), allowing for the wind and the rain over the arrow's flight.
+        /// </summary>
+        public static Vector2 Centre(Game1 game, Vector2 offset = default(Vector2))
+        {
+            ShootLocation location = Location(game);
+            Rectangle target = location.targetType == 0 ? location.targetZone : Get<Rectangle>(game, "movingTargetRect");
+            Vector2 centre = new Vector2(target.X, target.Y) + new Vector2(target.Width, target.Height) / 2 + offset;
+            int flight = 9 * location.flightTime;
+            centre.X -= (Get<int>(game, "windDirection") == 1 ? 2 : -2) * (flight / Get<int>(game, "windIntensity"));
+            if (Get<bool>(game, "rain") || Get<bool>(game, "snow"))
+                centre.Y -= 2 * (flight / Get<int>(game, "weatherCounterMax"));
+            return centre;
+        }
+
+        /// <summary>Shoots the current end at the centre of the target, then X hands on.</summary>
+        public static void ShootEnd(Game1 game, Vector2 offset = default(Vector2))
+        {
+            while (Get<int>(game, "currentArrow") <= 2)
+                Shoot(game, Centre(game, offset));
+            Frames(game, 1, Buttons.X);
+            Frames(game, 1);
+        }
+
+        public static ShootLocation Location(Game1 game)
+        {
+            return Get<List<ShootLocation>>(game, "allShootingLocations")[Get<int>(game, "currentShootingLocation")];
+        }
+
         public static T Get<T>(Game1 game, string field)
         {
             return (T)Field(field).GetValue(game);
@@ -127,6 +158,27 @@ namespace FieldArcher.Tests
         static FieldInfo Field(string name)
         {
             return typeof(Game1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+        }
+    }
+
+    /// <summary>A Random that answers Next(min, max) with the given rolls, in order.</summary>
+    class Rolls : Random
+    {
+        readonly Queue<int> rolls;
+
+        public Rolls(params int[] rolls)
+        {
+            this.rolls = new Queue<int>(rolls);
+        }
+
+        public override int Next(int minValue, int maxValue)
+        {
+            return rolls.Dequeue();
+        }
+
+        public static void Use(Game1 game, params int[] rolls)
+        {
+            typeof(Game1).GetProperty("rnd").SetValue(game, new Rolls(rolls));
         }
     }
 }
