@@ -44,6 +44,19 @@ namespace FieldArcher.Tests
             return game;
         }
 
+        /// <summary>Main menu item 2, then A on the given practice location.</summary>
+        public static Game1 StartPractice(int location)
+        {
+            Game1 game = Start();
+            Press(game, Buttons.DPadRight);
+            Press(game, Buttons.A);
+            for (int i = 0; i < location; i++)
+                Press(game, Buttons.DPadRight);
+            Press(game, Buttons.A);
+            Assert.Equal("shoot", State(game));
+            return game;
+        }
+
         static int frame;
 
         public static void Frames(Game1 game, int count, Buttons buttons = 0)

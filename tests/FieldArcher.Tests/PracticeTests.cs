@@ -8,22 +8,10 @@ namespace FieldArcher.Tests
 {
     public class PracticeTests
     {
-        static Game1 StartPractice(int location)
-        {
-            Game1 game = Play.Start();
-            Play.Press(game, Buttons.DPadRight);
-            Play.Press(game, Buttons.A);
-            for (int i = 0; i < location; i++)
-                Play.Press(game, Buttons.DPadRight);
-            Play.Press(game, Buttons.A);
-            Assert.Equal("shoot", Play.State(game));
-            return game;
-        }
-
         [Fact]
         public void PracticeEndOfThreeArrowsScoresHitsAndMissesThenReturnsToMenu()
         {
-            using (Game1 game = StartPractice(0))
+            using (Game1 game = Play.StartPractice(0))
             {
                 Play.Shoot(game, Play.Centre(game));
                 // Held still at full draw the aim is off to the right of the target.
@@ -48,7 +36,7 @@ namespace FieldArcher.Tests
         [Fact]
         public void KillOnAnAnimalTargetEndsTheEnd()
         {
-            using (Game1 game = StartPractice(3))
+            using (Game1 game = Play.StartPractice(3))
             {
                 Play.Shoot(game, Play.Centre(game));
                 Assert.Equal(3, Play.Get<int>(game, "currentArrow"));
