@@ -55,19 +55,17 @@ namespace Microsoft.Xna.Framework.GamerServices
 
     public class Gamer
     {
-        public string Gamertag { get; protected set; }
-
         public static SignedInGamerCollection SignedInGamers { get; } = new SignedInGamerCollection();
     }
 
     public class SignedInGamer : Gamer
     {
+        public string Gamertag { get; }
     }
 
+    /// <summary>Nobody is signed in: no pad has a gamer, and the collection is empty.</summary>
     public class SignedInGamerCollection : IEnumerable<SignedInGamer>
     {
-        readonly List<SignedInGamer> gamers = new List<SignedInGamer>();
-
         public SignedInGamer this[PlayerIndex index]
         {
             get { return null; }
@@ -75,7 +73,7 @@ namespace Microsoft.Xna.Framework.GamerServices
 
         public IEnumerator<SignedInGamer> GetEnumerator()
         {
-            return gamers.GetEnumerator();
+            return new List<SignedInGamer>().GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()
