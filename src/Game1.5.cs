@@ -774,7 +774,6 @@ namespace Field_Archer
             bowDrawn = false;
             atFullDraw = false;
             releaseArrow = false;
-            releaseModifierActivated = false;
             StrengthCounterActive = false;
             showReleaseModifier = false;
             currentStrength = 12;
