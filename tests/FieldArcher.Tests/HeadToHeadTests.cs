@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Field_Archer;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
@@ -8,11 +9,23 @@ namespace FieldArcher.Tests
 {
     public class HeadToHeadTests
     {
-        static Game1 StartHeadToHead(bool trial)
+        static Game1 StartHeadToHead(bool trial, bool twoPlayers = false)
         {
             Game1 game = Play.Start(trial);
-            for (int i = 0; i < 3; i++)
-                Play.Press(game, Buttons.DPadRight);
+            if (twoPlayers)
+            {
+                for (int i = 0; i < 5; i++)
+                    Play.Press(game, Buttons.DPadRight);
+                Play.Press(game, Buttons.A);
+                Play.Press(game, Buttons.LeftThumbstickRight);
+                Play.Press(game, Buttons.Start);
+                Play.Press(game, Buttons.B);
+                Play.Press(game, Buttons.DPadLeft);
+                Play.Press(game, Buttons.DPadLeft);
+            }
+            else
+                for (int i = 0; i < 3; i++)
+                    Play.Press(game, Buttons.DPadRight);
             Play.Press(game, Buttons.A);
             Play.Frames(game, 10);
             Assert.Equal("head2head", Play.State(game));
@@ -52,15 +65,18 @@ namespace FieldArcher.Tests
         }
 
         [Fact]
-        public void TrialStopsAfterTheFirstRound()
+        public void TrialStopsAfterTheFirstRoundOfTwoPlayers()
         {
-            using (Game1 game = StartHeadToHead(trial: true))
+            using (Game1 game = StartHeadToHead(trial: true, twoPlayers: true))
             {
+                // Each player meets a rival in round one.
+                Assert.Equal(new[] { "player 1", "Player 1" }, new[] { Bracket(game)[0].competitorName, Bracket(game)[2].competitorName });
                 Play.Press(game, Buttons.A);
-                Play.ShootEnd(game, new Vector2(0, -30));
                 while (Play.State(game) == "shoot")
                     Play.ShootEnd(game, new Vector2(0, -30));
                 Assert.Equal(3, Play.Get<int>(game, "h2HStage"));
+                Assert.Equal(2, Bracket(game).Skip(8).Take(4).Count(c => c.competitorName == "player 1" || c.competitorName == "Player 1")
+                    + Play.Get<List<player>>(game, "players").Count(p => !p.playerActive));
                 Play.Press(game, Buttons.A);
                 Assert.True(Play.Get<bool>(game, "mainMenu"));
             }
