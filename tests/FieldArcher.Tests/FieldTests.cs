@@ -14,12 +14,7 @@ namespace FieldArcher.Tests
         {
             using (Game1 game = Play.Start())
             {
-                for (int i = 0; i < 5; i++)
-                    Play.Press(game, Buttons.DPadRight);
-                Play.Press(game, Buttons.A);
-                Play.Press(game, Buttons.LeftThumbstickRight);
-                Play.Press(game, Buttons.Start);
-                Play.Press(game, Buttons.B);
+                Play.JoinSecondPlayer(game);
                 List<player> players = Play.Get<List<player>>(game, "players");
                 Assert.Equal(2, players.Count);
 

@@ -14,12 +14,7 @@ namespace FieldArcher.Tests
             Game1 game = Play.Start(trial);
             if (twoPlayers)
             {
-                for (int i = 0; i < 5; i++)
-                    Play.Press(game, Buttons.DPadRight);
-                Play.Press(game, Buttons.A);
-                Play.Press(game, Buttons.LeftThumbstickRight);
-                Play.Press(game, Buttons.Start);
-                Play.Press(game, Buttons.B);
+                Play.JoinSecondPlayer(game);
                 Play.Press(game, Buttons.DPadLeft);
                 Play.Press(game, Buttons.DPadLeft);
             }

@@ -57,6 +57,17 @@ namespace FieldArcher.Tests
             return game;
         }
 
+        /// <summary>From main menu item 1: a second player joins with Start; back at item 6.</summary>
+        public static void JoinSecondPlayer(Game1 game)
+        {
+            for (int i = 0; i < 5; i++)
+                Press(game, Buttons.DPadRight);
+            Press(game, Buttons.A);
+            Press(game, Buttons.LeftThumbstickRight);
+            Press(game, Buttons.Start);
+            Press(game, Buttons.B);
+        }
+
         static int frame;
 
         public static void Frames(Game1 game, int count, Buttons buttons = 0)
