@@ -546,7 +546,7 @@ namespace Field_Archer
                     {
                         currentGameState = gameState.playerSelect;
                     }
-                    currentGamePadState = previousgamePadState;
+                    previousgamePadState = currentGamePadState;
                     break;
 
                 case gameState.shoot:
@@ -1330,9 +1330,9 @@ namespace Field_Archer
                     if (h2HStage == 6)
                     {
                         currentH2HCompetitor = 14;
-                        // Unlike the earlier rounds, this loop runs for i = 12 and i = 14, so the
-                        // pair (14,15) is also compared.
-                        for (int i = 12; i < 15; i += 2)
+                        // As in the earlier rounds, only the pair (12,13) is compared; slot 14
+                        // takes its winner.
+                        for (int i = 12; i < 14; i += 2)
                         {
                             if (h2HCompetitorList[i].competitorTargetScore > h2HCompetitorList[i + 1].competitorTargetScore)
                             {

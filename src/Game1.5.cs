@@ -891,15 +891,16 @@ namespace Field_Archer
         //This Function Loads Save data
         private void LoadScores(StorageDevice Device)
         {
+            StorageContainer container = null;
+            FileStream stream = null;
             try
             {
                 //Opens a storage container.
-                StorageContainer container = Device.OpenContainer("HighScores");
+                container = Device.OpenContainer("HighScores");
 
                 //Gets the full path of our file.
                 string filename = System.IO.Path.Combine(container.Path, "highScoreSaves");
 
-                FileStream stream;
                 XmlSerializer serializer;
 
                 //If no file found a new save file is created
@@ -937,6 +938,10 @@ namespace Field_Archer
                 makeInitialList = false;
                 isThisFirstGame = false;
                 operationPending = false;
+                if (stream != null)
+                    stream.Close();
+                if (container != null)
+                    container.Dispose();
             }
         }
 
@@ -1020,6 +1025,8 @@ namespace Field_Archer
 
                         container.Dispose();
                     }
+                    else
+                        container.Dispose();
                 }
 
                 operationPending = false;

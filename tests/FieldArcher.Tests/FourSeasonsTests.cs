@@ -18,23 +18,7 @@ namespace FieldArcher.Tests
             int roundScore;
             using (Game1 game = Play.Start(trial: false))
             {
-                Play.Press(game, Buttons.DPadRight);
-                Play.Press(game, Buttons.DPadRight);
-                Play.Press(game, Buttons.A);
-                Play.Press(game, Buttons.DPadLeft);
-                Play.Press(game, Buttons.A);
-                Assert.True(Play.Get<bool>(game, "fourSeasonsShoot"));
-                Assert.Equal(20, Play.Get<List<int>>(game, "fieldLocationList").Count);
-                while (!Play.Get<bool>(game, "endOfFieldShoot"))
-                {
-                    if (Play.State(game) == "shoot")
-                        Play.ShootEnd(game);
-                    else
-                        Play.Press(game, Buttons.A);
-                }
-                roundScore = Play.Get<List<player>>(game, "players")[0].playerRoundScore;
-                Assert.True(roundScore > 275, "round score " + roundScore);
-                Assert.Equal(1, Play.Get<int>(game, "gameProgression"));
+                roundScore = PlayRound(game);
 
                 Play.Press(game, Buttons.X);
                 Assert.Equal("save", Play.State(game));
@@ -50,6 +34,49 @@ namespace FieldArcher.Tests
                 Assert.Equal(scores.Take(7).OrderByDescending(s => s), scores.Take(7));
                 Assert.Equal(1, Play.Get<int>(game, "gameProgression"));
             }
+        }
+
+        /// <summary>From main menu item 1, a four-seasons round shot at the centre to its end.</summary>
+        static int PlayRound(Game1 game)
+        {
+            Play.Press(game, Buttons.DPadRight);
+            Play.Press(game, Buttons.DPadRight);
+            Play.Press(game, Buttons.A);
+            Play.Press(game, Buttons.DPadLeft);
+            Play.Press(game, Buttons.A);
+            Assert.True(Play.Get<bool>(game, "fourSeasonsShoot"));
+            Assert.Equal(20, Play.Get<List<int>>(game, "fieldLocationList").Count);
+            while (!Play.Get<bool>(game, "endOfFieldShoot"))
+            {
+                if (Play.State(game) == "shoot")
+                    Play.ShootEnd(game);
+                else
+                    Play.Press(game, Buttons.A);
+            }
+            int roundScore = Play.Get<List<player>>(game, "players")[0].playerRoundScore;
+            Assert.True(roundScore > 275, "round score " + roundScore);
+            Assert.Equal(1, Play.Get<int>(game, "gameProgression"));
+            return roundScore;
+        }
+
+        [Fact]
+        public void WithStorageDeclinedTheRoundEndsAtTheMenuUnsaved()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Play.SaveFile));
+            File.WriteAllText(Play.SaveFile, "not a save");
+            using (Game1 game = Play.Start(trial: false, keepSave: true))
+            {
+                // The save file cannot be read: B goes on without storage.
+                Assert.Equal("highScore", Play.State(game));
+                Play.Press(game, Buttons.B);
+                Assert.True(Play.Get<bool>(game, "mainMenu"));
+                PlayRound(game);
+
+                Play.Press(game, Buttons.X);
+                Assert.Equal("setup", Play.State(game));
+                Assert.True(Play.Get<bool>(game, "mainMenu"));
+            }
+            Assert.Equal("not a save", File.ReadAllText(Play.SaveFile));
         }
 
         static List<int> Insert(params int[] roundScores)
