@@ -346,7 +346,7 @@ namespace Field_Archer
 		bool makeInitialList = false;
 
 		bool deviceDisconnected = false;
-		public StorageDevice deviceName;
+		public StorageDevice storageDevice;
 
 		//High Score Names
 		bool highScoreObtained = false;

@@ -867,7 +867,7 @@ namespace Field_Archer
             // request.
             StorageDevice device = Guide.EndShowStorageDeviceSelector(result);
 
-            deviceName = device;
+            storageDevice = device;
 
             if (device == null)
                 noDeviceSelected = true;
@@ -960,7 +960,7 @@ namespace Field_Archer
                 XmlSerializer serializer;
 
                 //deviceDisconnected is only set true if device becomes inactive
-                if (deviceDisconnected && deviceName.IsConnected)
+                if (deviceDisconnected && storageDevice.IsConnected)
                 {
                     //Opens a storage container.
                     container = Device.OpenContainer("HighScores");
@@ -995,7 +995,7 @@ namespace Field_Archer
                 }
 
                 //This stages saves the temporary save arrays in the stationary save array, preperation for final save
-                if (!deviceDisconnected && deviceName.IsConnected)
+                if (!deviceDisconnected && storageDevice.IsConnected)
                 {
                     //Opens a storage container.
                     container = Device.OpenContainer("HighScores");

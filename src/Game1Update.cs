@@ -1732,10 +1732,10 @@ namespace Field_Archer
                     {
                         saveScoresNow = false;
                         soundBank.PlayCue("menu selection noise");
-                        if (deviceName.IsConnected == true)
+                        if (storageDevice.IsConnected == true)
                         {
                             operationPending = true;
-                            SaveScores(deviceName);
+                            SaveScores(storageDevice);
                         }
                         else
                         {
